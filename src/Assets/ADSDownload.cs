@@ -31,8 +31,7 @@ public class ADSDownload : MonoBehaviour
 	}
 
 	void Update () {
-		bool k = true;
-		if(downloadedLink != null && onceBln != k) {
+		if(downloadedLink != null && !onceBln) {
 			if(adsDelay < 30)
 				adsDelay = 30;
 			else if(adsDelay > 200)
